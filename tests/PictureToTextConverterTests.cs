@@ -44,5 +44,7 @@ public class PictureToTextConverterTests
         Assert.Equal("A" + nl, AsciiArtGenerator.Generate(Filled(10, 10, Color.FromArgb(141, 141, 141)), 10, 10, steps));
         Assert.Equal("K" + nl, AsciiArtGenerator.Generate(Filled(10, 10, Color.White), 10, 10, steps));
         Assert.Equal(" " + nl, AsciiArtGenerator.Generate(Filled(10, 10, Color.White), 10, 10, "@"));
+        var black = "@@@@" + nl;
+        Assert.Equal(black + black + black + black, AsciiArtGenerator.Generate(Filled(20, 20, Color.Black), 5, 5, "@"));
     }
 }

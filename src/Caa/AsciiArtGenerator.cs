@@ -23,15 +23,14 @@ namespace Caa
                 {
                     var xOffset = column * colSz;
                     int brightSum = 0;
-                    for (int y = 0; y < 10; y++)
+                    for (int y = 0; y < rowSz; y++)
                     {
-                        for (int x = 0; x < 10; x++)
+                        for (int x = 0; x < colSz; x++)
                         {
                             try
                             {
-                                // Each cell always reads a fixed 10x10 pixel area starting at its
-                                // block origin. Pixels that throw when read count as full
-                                // brightness, 10.
+                                // Each cell reads its own rowSz x colSz block. Pixels that throw
+                                // when read count as full brightness, 10.
                                 Color cl = fb.GetPixel(x + xOffset, y + yOffset);
                                 brightSum +=(int)Math.Floor(cl.GetBrightness() * 10);
                             }
@@ -41,10 +40,11 @@ namespace Caa
     }
                         }
                     }
-                    // Example: 100 pixels at brightness 0.55 give 5 each, so 500 / 10 = 50 and
+                    // The sum is scaled by the block's area to 0..100. Example: a 10x10 block at
+                    // brightness 0.55 gives 5 a pixel, so 500 * 10 / 100 = 50 and
                     // index 50 / 5 = 10. All-white blocks give index 20, so a ramp shorter than 21
                     // characters turns the brightest cells into spaces.
-                    brightSum /= 10;
+                    brightSum = brightSum * 10 / (rowSz * colSz);
                     if (brightSum/5 < criteria.Length)
                         sb.Append(criteria[brightSum/5]);
                     else
