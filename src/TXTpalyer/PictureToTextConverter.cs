@@ -25,6 +25,7 @@ namespace TXTpalyer
             // h is the block height in pixels and w is the block width; zero for either throws a
             // divide-by-zero.
             ft = AsciiArtGenerator.Generate(b, h, w, c);
+            b.Dispose();
             return ft;
         }
     }
