@@ -8,9 +8,8 @@ namespace Caa
 {
     public class AsciiArtGenerator
     {
-        public static string Generate(Bitmap img,int rowSz,int colSz,string zf)
+        public static string Generate(Bitmap img,int rowSz,int colSz,string characters)
         {
-            var criteria = zf;
             var outputSz = img.Width / colSz * img.Height / rowSz;
             var sb = new StringBuilder(outputSz);
 
@@ -45,8 +44,8 @@ namespace Caa
                     // index 50 / 5 = 10. All-white blocks give index 20, so a ramp shorter than 21
                     // characters turns the brightest cells into spaces.
                     brightSum = brightSum * 10 / (rowSz * colSz);
-                    if (brightSum/5 < criteria.Length)
-                        sb.Append(criteria[brightSum/5]);
+                    if (brightSum/5 < characters.Length)
+                        sb.Append(characters[brightSum/5]);
                     else
                         sb.Append(' ');
                 }
