@@ -14,7 +14,7 @@ namespace TXTpalyer
         }
         public string pic2txt(string picfile_name,int h,int w,string c) //实现接口中的方法
         {
-            string ft = "";
+            string text = "";
             Image im;
             Bitmap b;
             im = Image.FromFile(picfile_name);
@@ -24,9 +24,9 @@ namespace TXTpalyer
             im.Dispose();
             // h is the block height in pixels and w is the block width; zero for either throws a
             // divide-by-zero.
-            ft = AsciiArtGenerator.Generate(b, h, w, c);
+            text = AsciiArtGenerator.Generate(b, h, w, c);
             b.Dispose();
-            return ft;
+            return text;
         }
     }
 
